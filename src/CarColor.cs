@@ -1,0 +1,6 @@
+using System;
+
+[Serializable]
+public class CarColor {
+	public int index;
+}

@@ -1,0 +1,7 @@
+using System;
+
+[Serializable]
+public class CarTire {
+	public int index;
+	public string folder;
+}
